@@ -1,0 +1,55 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using SollaNor.Common;
+using SollaNor.Model;
+using SollaNor.DALFactory;
+using Wuqi.Webdiyer;
+
+namespace SollaNor.Web.Admin
+{
+    public class Admin_Menu:PageBaseClass
+    {
+        protected HtmlHead Head1;
+        protected HtmlForm form1;
+        protected GridView gv;
+        protected AspNetPager Pager;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsAdmin)
+                OperaTips.ShowTips("抱歉，您还没有登录或者登录超时！", "Admin_Login.Aspx", false, true, true);
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+        private void BindData()
+        {
+            QueryParam qp=new QueryParam();
+            qp.PageIndex = Pager.CurrentPageIndex;
+            qp.PageSize = Pager.PageSize;
+            int totalRecord=0;
+            gv.DataSource = BusinessFacadeFrameWork.WeldeNex_MenuList(qp, out totalRecord);
+            gv.DataKeyNames = new string[] { "MenuID" };
+            gv.DataBind();
+            Pager.RecordCount = totalRecord;
+        }
+
+        protected void gv_RowDeleting(object sender, GridViewDeleteEventArgs e)
+        {
+            int id=int.Parse(gv.DataKeys[e.RowIndex].Value.ToString());
+            WeldeNex_MenuEntity menu=new WeldeNex_MenuEntity();
+            menu.MenuID=id;
+            menu.DataTable_Action_="Delete";
+            BusinessFacadeFrameWork.WeldeNex_MenuInsertUpdateDelete(menu);
+            BindData();
+        }
+        protected void Pager_PageChanged(object sender, EventArgs e)
+        {
+            BindData();
+        }
+    }
+}

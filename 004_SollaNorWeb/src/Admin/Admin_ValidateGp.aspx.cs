@@ -1,0 +1,60 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using SollaNor.Common;
+using SollaNor.Model;
+using SollaNor.DALFactory;
+using Wuqi.Webdiyer;
+
+namespace SollaNor.Web.Admin
+{
+    public class Admin_ValidateGp:PageBaseClass
+    {
+        protected HtmlHead Head1;
+        protected HtmlForm form1;
+        protected GridView gv;
+        protected AspNetPager Pager;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsAdmin)
+            {
+                OperaTips.ShowTips("抱歉，您还没有登录或者登录超时！", "Admin_Login.Aspx", false, true, true);
+            }
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+        private void BindData()
+        {
+            QueryParam qp=new QueryParam();
+            qp.TableName=" WeldeNex_ValidateGp ";
+            qp.PageIndex = Pager.CurrentPageIndex;
+            qp.PageSize = Pager.PageSize;
+            qp.Orderfld = "V_BuyTime";
+            qp.OrderType=1;
+            int totalRecord=0;
+            gv.DataSource = BusinessFacadeFrameWork.WeldeNex_ValidateGpList(qp, out totalRecord);
+            gv.DataKeyNames = new string[] { "ValidateGpID" };
+            gv.DataBind();
+            Pager.RecordCount = totalRecord;
+        }
+
+        protected void gv_RowDeleting(object sender, GridViewDeleteEventArgs e)
+        {
+            int id=int.Parse(gv.DataKeys[e.RowIndex].Value.ToString());
+            WeldeNex_ValidateGpEntity validate=new WeldeNex_ValidateGpEntity();
+            validate.ValidateGpID=id;
+            validate.DataTable_Action_="Delete";
+            BusinessFacadeFrameWork.WeldeNex_ValidateGpInsertUpdateDelete(validate);
+            BindData();
+        }
+        protected void Pager_PageChanged(object sender, EventArgs e)
+        {
+            BindData();
+        }
+    }
+}
