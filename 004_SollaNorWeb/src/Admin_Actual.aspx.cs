@@ -27,7 +27,7 @@ public partial class Admin_Actual : PageBaseClass
         Query.Orderfld = "ActualId";
         Query.OrderType = 1;
         int records = 0;
-        gv.DataSource =BusinessFacadeFrameWork.GetList(Query, out records);
+        gv.DataSource =BusinessFacadeFrameWork.GetViewList(Query, out records);
         gv.DataKeyNames = new string[] { "ActualId" };
         gv.DataBind();
 

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 
 namespace SollaNor.Web
 {
-    public partial class OperaTips : System.Web.UI.Page
+    public partial class OperaTips : SollaNor.Common.OperaTips
     {
         protected void Page_Load(object sender, EventArgs e)
         {

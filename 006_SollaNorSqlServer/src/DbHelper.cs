@@ -782,6 +782,31 @@ namespace SollaNor.SqlServer
             return val;
         }
         /// <summary>
+        /// 执行指定的sql
+        /// </summary>
+        /// <param name="sql">传入特定参数对象</param>
+        public override string execSQL(string sql)
+        {
+            string str = "";
+            using (SqlConnection SqlConn = GetSqlConnection())
+            {
+                SqlCommand cmd = new SqlCommand(sql, SqlConn);
+                cmd.CommandType = CommandType.Text;
+                SqlConn.Open();
+                SqlDataReader dr = cmd.ExecuteReader();
+                if (dr.Read())
+                {
+                    str = dr[0].ToString();
+                }
+                dr.Close();
+                dr.Dispose();
+                cmd.Dispose();
+                SqlConn.Dispose();
+                SqlConn.Close();
+            }
+            return str;
+        }
+        /// <summary>
         /// 更新指定表字段的值
         /// </summary>
         /// <param name="Table">表名</param>

@@ -113,7 +113,7 @@ namespace SollaNor.Web.Admin
         {
 
             int total = 0;
-            ddlTemp.DataSource = BusinessFacadeFrameWork.WeldeNex_TempletsList(new QueryParam(), ref total);
+            ddlTemp.DataSource = BusinessFacadeFrameWork.WeldeNex_TempletsList(new QueryParam(), out total);
             ddlTemp.DataTextField = "T_Name";
             ddlTemp.DataValueField = "T_Path";
             ddlTemp.DataBind();

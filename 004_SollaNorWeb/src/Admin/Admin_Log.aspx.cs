@@ -36,7 +36,7 @@ namespace SollaNor.Web.Admin
             // Ordered by LogID with OrderType 1, unlike the category list, which uses 0.
             queryParam.OrderType = 1;
             int total = 0;
-            gv.DataSource = BusinessFacadeFrameWork.GetViewList(queryParam, ref total);
+            gv.DataSource = BusinessFacadeFrameWork.GetViewList(queryParam, out total);
             gv.DataKeyNames = new string[] { "LogID" };
             gv.DataBind();
             Pager.RecordCount = total;

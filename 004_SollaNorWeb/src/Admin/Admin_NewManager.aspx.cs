@@ -84,7 +84,7 @@ namespace SollaNor.Web.Admin
         {
             int rowsCount = 0;
             QueryParam q = new QueryParam();
-            ddlType.DataSource = BusinessFacadeFrameWork.WeldeNex_NewTypeList(q, ref rowsCount);
+            ddlType.DataSource = BusinessFacadeFrameWork.WeldeNex_NewTypeList(q, out rowsCount);
             ddlType.DataTextField = "T_Title";
             ddlType.DataValueField = "NewTypeID";
             ddlType.DataBind();

@@ -22,7 +22,7 @@ namespace SollaNor.Web.Admin
             {
                 QueryParam queryParam = new QueryParam();
                 int total =0;
-                ddlColl.DataSource = BusinessFacadeFrameWork.WeldeNex_PatternList(queryParam,ref total);
+                ddlColl.DataSource = BusinessFacadeFrameWork.WeldeNex_PatternList(queryParam, out total);
                 ddlColl.DataTextField = "P_Name";
                 ddlColl.DataValueField = "patternID";
                 ddlColl.DataBind();
@@ -46,7 +46,7 @@ namespace SollaNor.Web.Admin
             queryParam.Orderfld = "SortID";
             queryParam.OrderType = 0;
 
-            gv.DataSource = BusinessFacadeFrameWork.GetViewList(queryParam, ref total);
+            gv.DataSource = BusinessFacadeFrameWork.GetViewList(queryParam, out total);
             // Key 0 is the category id used by delete and update; key 1 is the current pattern id
             // that preselects the edit list.
             gv.DataKeyNames = new string[] { "NewTypeID", "PatternID" };
@@ -92,7 +92,7 @@ namespace SollaNor.Web.Admin
             DropDownList colllist = (DropDownList)gv.Rows[e.NewEditIndex].FindControl("ddlCollList");
             QueryParam queryParam = new QueryParam();
             int total = 0;
-            colllist.DataSource = BusinessFacadeFrameWork.WeldeNex_PatternList(queryParam, ref total);
+            colllist.DataSource = BusinessFacadeFrameWork.WeldeNex_PatternList(queryParam, out total);
             colllist.DataTextField = "p_name";
             colllist.DataValueField = "patternID";
             colllist.DataBind();

@@ -50,7 +50,7 @@ namespace SollaNor.Web.Admin
             if (!IsPostBack)
             {
                 var qp = new QueryParam();
-                ddlTitle.DataSource = BusinessFacadeFrameWork.WeldeNex_TitleList( qp,ref count); 
+                ddlTitle.DataSource = BusinessFacadeFrameWork.WeldeNex_TitleList( qp, out count); 
                 ddlTitle.DataTextField = "T_DateTime";
                 ddlTitle.DataValueField = "TitleID";
                 ddlTitle.DataBind();
