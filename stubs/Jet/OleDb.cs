@@ -1,8 +1,8 @@
 // Stand-in for the Jet OLE DB provider (System.Data.OleDb), which can't be had here (PLAN 5).
 // Only the members SollaNor.Access.DbHelper calls. It hands each command on to SQLite through
 // Mono.Data.Sqlite and turns the Jet SQL the project sends into SQLite SQL, no more:
-// TOP n -> LIMIT n at the same nesting level, @@identity -> last_insert_rowid(), ucase(x) -> (x)
-// (text columns compare case-insensitively as in Jet), #date# and quoted dates -> the sortable
+// TOP n -> LIMIT n at the same nesting level, @@identity -> last_insert_rowid(), ucase(x) -> x as
+// text (which keeps a text column's NOCASE collation: compares case-insensitively as in Jet), #date# and quoted dates -> the sortable
 // text dates are stored in, table-qualified names in the ORDER BY over the paging subqueries.
 using System;
 using System.Collections;
@@ -167,7 +167,21 @@ namespace System.Data.OleDb
         public override long GetInt64(int ordinal) { return _r.GetInt64(ordinal); }
         public override string GetName(int ordinal) { return _r.GetName(ordinal); }
         public override int GetOrdinal(string name) { return _r.GetOrdinal(name); }
-        public override DataTable GetSchemaTable() { return _r.GetSchemaTable(); }
+        /// <summary>
+        /// Key and null facts as a Jet reader gives them for a query: none that would make
+        /// DataTable.Load refuse the NULLs of an outer join.
+        /// </summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = _r.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+            {
+                row["IsKey"] = false;
+                row["IsUnique"] = false;
+                row["AllowDBNull"] = true;
+            }
+            return schema;
+        }
         public override string GetString(int ordinal) { return _r.GetString(ordinal); }
         public override object GetValue(int ordinal) { return _r.GetValue(ordinal); }
         public override int GetValues(object[] values) { return _r.GetValues(values); }
@@ -213,13 +227,32 @@ namespace System.Data.OleDb
         public static string Translate(string sql)
         {
             sql = Regex.Replace(sql, @"@@identity", "last_insert_rowid()", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\bucase\s*\(", "(", RegexOptions.IgnoreCase);
+            sql = Ucase(sql);
             sql = Literals(sql);
             sql = Tops(sql);
             int tb = Regex.Match(sql, @"\)\s*TB2\b").Index;
             if (tb > 0)
             {
                 sql = sql.Substring(0, tb) + Qualified.Replace(sql.Substring(tb), "$1");
+            }
+            return sql;
+        }
+
+        /// <summary>
+        /// ucase(x) becomes CAST(x AS TEXT): text as in Jet, keeping a column's NOCASE collation.
+        /// </summary>
+        private static string Ucase(string sql)
+        {
+            Match m;
+            while ((m = Regex.Match(sql, @"\bucase\s*\(", RegexOptions.IgnoreCase)).Success)
+            {
+                int depth = 0, i = m.Index + m.Length;
+                for (; i < sql.Length; i++)
+                {
+                    if (sql[i] == '(') depth++;
+                    if (sql[i] == ')' && depth-- == 0) break;
+                }
+                sql = sql.Substring(0, m.Index) + "CAST(" + sql.Substring(m.Index + m.Length, i - m.Index - m.Length) + " AS TEXT" + sql.Substring(i);
             }
             return sql;
         }

@@ -138,8 +138,8 @@ namespace SollaNor.Web.Admin
         {
             if (e.CommandName.ToLower() == "up" || e.CommandName.ToLower() == "down")
             {
-                // The argument holds two NewTypeIDs as "current|other"; int.Parse throws if either
-                // part is missing or not a number.
+                // The argument holds the row's NewTypeID and its SortID as "id|sortid"; int.Parse
+                // throws if either part is missing or not a number.
                 string[] args = e.CommandArgument.ToString().Split('|');
                 int curID = int.Parse(args[0].ToString()), otherID = int.Parse(args[1].ToString());
                 bool isUp = true;

@@ -168,3 +168,4 @@ CREATE TABLE WeldeNex_Page (
 INSERT INTO WeldeNex_Admin (A_UserName, A_PassWord) VALUES ('admin', '7a57a5a743894a0e');
 INSERT INTO WeldeNex_Templets (T_Name, T_Path, T_IsOpen, T_Info) VALUES ('default', 'default', 1, '默认模板');
 INSERT INTO WeldeNex_UserType (U_TypeName, U_GpCount, U_Profit, U_Price, U_Level) VALUES ('普通会员', 1, '0', '0', 1);
+INSERT INTO WeldeNex_Temp (T_FieldName, T_Value, T_Info) VALUES ('copyright', '版权所有', '页脚版权信息');

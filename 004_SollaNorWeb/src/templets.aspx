@@ -1,0 +1,3 @@
+<%@ Page Language="C#" Inherits="SollaNor.Web.templets" %>
+<form id="form1" runat="server">
+</form>
