@@ -29,6 +29,12 @@
           <asp:LinkButton ID="lbtnDown" runat="server" CommandName="down" CommandArgument='<%# Eval("NewTypeID") + "|" + Eval("SortID") %>' Text="下移" />
         </ItemTemplate>
       </asp:TemplateField>
+      <asp:TemplateField HeaderText="采集">
+        <ItemTemplate>
+          <asp:LinkButton ID="lbtnColl" runat="server" CommandName="coll" CommandArgument='<%# Eval("NewTypeID") + "|" + Eval("PatternID") %>'
+            Visible='<%# Convert.ToInt32(Eval("PatternID")) != 0 %>' Text="采集" />
+        </ItemTemplate>
+      </asp:TemplateField>
       <asp:CommandField ShowEditButton="true" EditText="编辑" UpdateText="更新" CancelText="取消" />
       <asp:CommandField ShowDeleteButton="true" DeleteText="删除" />
     </Columns>

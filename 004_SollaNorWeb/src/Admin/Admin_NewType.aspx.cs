@@ -156,6 +156,24 @@ namespace SollaNor.Web.Admin
                 gv.EditIndex = -1;
                 Bind();
             }
+            else if (e.CommandName.ToLower() == "coll")
+            {
+                // 按分类的采集规则采集新闻，参数为 "NewTypeID|PatternID"
+                string[] args = e.CommandArgument.ToString().Split('|');
+                WeldeNex_PatternEntity pt = BusinessFacadeFrameWork.WeldeNex_PatternDisp(int.Parse(args[1]));
+                Collection coll = new Collection(pt.P_DateFormat);
+                coll.TargetUrl = new Uri(pt.P_Url);
+                coll.ReqType = pt.P_ReqType;
+                coll.EncodeName = pt.P_Encode;
+                coll.Count = pt.P_Count;
+                coll.NewLinkPattern = pt.P_Linkspt;
+                coll.NewTitlePattern = pt.P_Titlept;
+                coll.NewContentPattern = pt.P_Contentpt;
+                coll.IsDelLink = pt.P_IsDelLink;
+                coll.NewTypeID = int.Parse(args[0]);
+                string result = coll.StartColl();
+                OperaTips.ShowTips(result, Request.RawUrl, result == "Succ", true, false);
+            }
         }
 
         protected void btnOk_Click(object sender, EventArgs e)
