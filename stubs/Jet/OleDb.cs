@@ -2,8 +2,9 @@
 // Only the members SollaNor.Access.DbHelper calls. It hands each command on to SQLite through
 // Mono.Data.Sqlite and turns the Jet SQL the project sends into SQLite SQL, no more:
 // TOP n -> LIMIT n at the same nesting level, @@identity -> last_insert_rowid(), ucase(x) -> x as
-// text (which keeps a text column's NOCASE collation: compares case-insensitively as in Jet), #date# and quoted dates -> the sortable
-// text dates are stored in, table-qualified names in the ORDER BY over the paging subqueries.
+// text (a text column keeps its NOCASE collation: compares case-insensitively as in Jet), #date#
+// and quoted dates of date columns -> the sortable text dates are stored in, table-qualified names
+// in the ORDER BY over the paging subqueries.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -95,11 +96,12 @@ namespace System.Data.OleDb
 
         private SqliteCommand Build()
         {
+            JetSql.LoadDateColumns(Connection.Inner);
             SqliteCommand cmd = Connection.Inner.CreateCommand();
             cmd.CommandText = JetSql.Translate(CommandText);
             foreach (OleDbParameter p in Parameters.Items)
             {
-                cmd.Parameters.Add(new SqliteParameter(p.ParameterName, JetSql.ToStored(p.Value)));
+                cmd.Parameters.Add(new SqliteParameter(p.ParameterName, JetSql.ToStored(p.ParameterName, p.Value)));
             }
             return cmd;
         }
@@ -207,21 +209,48 @@ namespace System.Data.OleDb
         private static readonly Regex Qualified = new Regex(@"\b[A-Za-z_]\w*\.([A-Za-z_]\w*)\b");
 
         /// <summary>
-        /// A value as SQLite stores it: Yes/No as 1/0, dates (and text that is a date) as sortable text.
+        /// The columns declared DATETIME in the data file: the ones Jet keeps as dates.
         /// </summary>
-        public static object ToStored(object value)
+        private static HashSet<string> dateColumns;
+
+        public static void LoadDateColumns(SqliteConnection conn)
+        {
+            if (dateColumns != null) return;
+            HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (SqliteCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT p.name FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type='table' AND p.type='DATETIME'";
+                using (SqliteDataReader r = cmd.ExecuteReader())
+                {
+                    while (r.Read()) names.Add(r.GetString(0));
+                }
+            }
+            dateColumns = names;
+        }
+
+        /// <summary>
+        /// A parameter's value as SQLite stores it: Yes/No as 1/0, dates (and date text for a date
+        /// column) as sortable text.
+        /// </summary>
+        public static object ToStored(string column, object value)
         {
             if (value == null) return DBNull.Value;
             if (value is bool) return (bool)value ? 1 : 0;
             if (value is DateTime) return ((DateTime)value).ToString(DateTextFormat, CultureInfo.InvariantCulture);
             string s = value as string;
-            if (s != null && DateText.IsMatch(s.Trim()))
+            if (s != null && dateColumns.Contains(column.TrimStart('@')))
             {
-                DateTime d;
-                if (DateTime.TryParse(s.Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                    return d.ToString(DateTextFormat, CultureInfo.InvariantCulture);
+                return AsDate(s) ?? s;
             }
             return value;
+        }
+
+        private static string AsDate(string s)
+        {
+            DateTime d;
+            if (DateText.IsMatch(s.Trim()) && DateTime.TryParse(s.Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+                return d.ToString(DateTextFormat, CultureInfo.InvariantCulture);
+            return null;
         }
 
         public static string Translate(string sql)
@@ -258,19 +287,19 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// #date# literals and quoted dates become the stored text form.
+        /// #date# literals, and quoted dates compared with or set to a date column, become the
+        /// stored text form.
         /// </summary>
         private static string Literals(string sql)
         {
-            return Regex.Replace(sql, @"'(?:[^']|'')*'|#([^#']+)#", m =>
+            return Regex.Replace(sql, @"(?:(\w+)\s*(?:<=|>=|<>|=|<|>)\s*)?'((?:[^']|'')*)'|#([^#']+)#", m =>
             {
-                string inner = m.Value.StartsWith("#") ? m.Groups[1].Value : m.Value.Substring(1, m.Value.Length - 2);
-                object stored = ToStored(inner);
-                if (stored is string && (string)stored != inner || m.Value.StartsWith("#"))
+                if (m.Groups[3].Success)
                 {
-                    return "'" + stored + "'";
+                    return "'" + (AsDate(m.Groups[3].Value) ?? m.Groups[3].Value) + "'";
                 }
-                return m.Value;
+                string date = dateColumns.Contains(m.Groups[1].Value) ? AsDate(m.Groups[2].Value) : null;
+                return date == null ? m.Value : m.Value.Substring(0, m.Groups[2].Index - m.Index) + date + "'";
             });
         }
 

@@ -1,0 +1,19 @@
+<%@ Page Language="C#" Inherits="SollaNor.Web.Admin.Admin_ActualManager" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><title>会员实盘</title></head>
+<body>
+<form id="form1" runat="server">
+  <p><a href="Default.aspx">后台首页</a> | <a href="Admin_Actual.aspx">会员实盘列表</a></p>
+  <table>
+    <tr id="idTr" runat="server"><td>编号：</td><td><asp:Label ID="lblID" runat="server" /></td></tr>
+    <tr><td>介入日期：</td><td><asp:Label ID="lblBuyTime" runat="server" /><asp:TextBox ID="tbxBuyTime" runat="server" /></td></tr>
+    <tr><td>股票名称：</td><td><asp:Label ID="lblName" runat="server" /><asp:TextBox ID="tbxName" runat="server" /></td></tr>
+    <tr><td>股票代码：</td><td><asp:Label ID="lblCode" runat="server" /><asp:TextBox ID="tbxCode" runat="server" /></td></tr>
+    <tr><td>持有天数：</td><td><asp:Label ID="lblCount" runat="server" /><asp:TextBox ID="tbxCount" runat="server" /></td></tr>
+    <tr><td>收益：</td><td><asp:Label ID="lblProfit" runat="server" /><asp:TextBox ID="tbxProfit" runat="server" /></td></tr>
+    <tr><td></td><td><asp:Button ID="btnOk" runat="server" Text="确定" OnClick="btnOk_Click" /> <input type="reset" id="btnRest" runat="server" value="重置" /></td></tr>
+  </table>
+</form>
+</body>
+</html>
