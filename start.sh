@@ -47,6 +47,8 @@ http {
 }
 CONF
 export MONO_IOMAP=all
+# the site keeps its own settings in xml/web.config: writing them must not restart the application
+export MONO_MANAGED_WATCHER=disabled
 fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fport /printlog=false > "$run/mono.log" 2>&1 &
 mpid=$!
 nginx -c "$run/nginx.conf" -p "$run" > "$run/nginx.log" 2>&1 &

@@ -148,7 +148,7 @@ namespace SollaNor.Web.Admin
             }
             foreach (string item in dirs)
             {
-                string mulu = item.Substring(item.LastIndexOf("\\") + 1).ToLower();
+                string mulu = item.Substring(item.LastIndexOf(Path.DirectorySeparatorChar) + 1).ToLower();
                 ListItem listItem = new ListItem(mulu, mulu);
                 if (!ddlTemplist.Items.Contains(listItem))
                 {
