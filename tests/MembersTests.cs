@@ -131,6 +131,7 @@ namespace SollaNor.Tests
             Member("h6-centre", 1);
             WebClient c = Login(site, "h6-centre", "secret1");
             Assert.Contains("普通会员", c.Get("/UserManage.aspx"));
+            Assert.Contains("href=\"UserManage.Aspx?Action=pack\">签订合同", c.Html);
             c.Get("/UserManage.aspx?Action=info");
             Assert.Contains("恭喜，资料修改成功！", c.Post(Form("tbxName", "New Name", "tbxTel", "13900000000", "tbxMoney", "2000", "tbxPwd", "newpass1", "btnOk", "保存")));
             Assert.Equal("New Name|13900000000|2000|" + Input.MD5("newpass1"), Col("U_TrueName, U_Tel, U_Money, U_Pwd", "h6-centre"));

@@ -45,7 +45,6 @@
     <h1><%=WebConfig.PackName %></h1>
     <p>签订状态：<%=ue.U_IsSign ? "已签订" : "未签订" %>，<%=ue.U_IsCheck ? "官方已确认" : "官方未确认" %>，签订时间：<%=ue.U_Remart %></p>
     <pre><%=ue.U_Content %></pre>
-    <% if (!ue.U_IsSign) { %><p><a href="/UserManage.aspx?Action=pack">签订合同</a></p><% } %>
   </asp:PlaceHolder>
 </form>
 </body>

@@ -45,7 +45,7 @@ namespace SollaNor.Web
             else
 	        {
                 hlink.Text="签订合同";
-                hlink.NavigateUrl="UserManage.Aspx?Action=packsee";
+                hlink.NavigateUrl="UserManage.Aspx?Action=pack";
 	        }
             if (!IsPostBack)
             {
