@@ -82,14 +82,14 @@ namespace SollaNor.Tests
         [Fact]
         public void ShowNewShowsTheItemWithItsTitleInTheHead()
         {
-            string id = Insert("insert into WeldeNex_New (N_Title, N_Content, N_Source, N_DateTime) values ('h4正文标题', '<p>h4正文内容</p>', 'h4来源', '2024-03-04 05:06:07')");
+            string id = Insert("insert into WeldeNex_New (N_Title, N_Content, N_Source, N_DateTime) values ('h4正文标题', '<p>h4正文内容 US$0.52，盘后$&amp;</p>', 'h4来源', '2024-03-04 05:06:07')");
 
             string html = site.NewClient().Get("/ShowNew.aspx?id=" + id);
             Assert.Contains("<title>h4正文标题", html);
             Assert.Contains("<meta name=\"keywords\" content=\"h4正文标题", html);
             Assert.Contains("<meta name=\"description\" content=\"h4正文标题", html);
             Assert.Contains("<h2>h4正文标题</h2>", html);
-            Assert.Contains("<p>h4正文内容</p>", html);
+            Assert.Contains("<p>h4正文内容 US$0.52，盘后$&amp;</p>", html);
             Assert.Contains("h4来源", html);
             Assert.Contains("2024", html);
         }

@@ -26,7 +26,7 @@ namespace SollaNor.Tests
             return c;
         }
 
-        /// <summary>Mono restarts the site when a web.config in it changes (and sessions end): wait for that.</summary>
+        /// <summary>Reads a setting from the site's xml/web.config.</summary>
         private string Setting(string name)
         {
             return XDocument.Load(Path.Combine(site.SiteDir, "xml", "web.config")).Root.Element(name).Value;

@@ -379,7 +379,7 @@ namespace SollaNor.DALFactory
             {
                 strTemp = Input.GetSubString(strTemp, sltemp.Length, "...");
             }
-            newhtml = Regex.Replace(html, sltemp.FullTag, strTemp, regOp);
+            newhtml = Regex.Replace(html, sltemp.FullTag, strTemp.Replace("$", "$$"), regOp);
             return newhtml;
         }
         /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for the Jet OLE DB provider (System.Data.OleDb), which can't be had here (PLAN 5).
+// Stand-in for the Jet OLE DB provider (System.Data.OleDb), which can't be had here (README, Stand-ins).
 // Only the members SollaNor.Access.DbHelper calls. It hands each command on to SQLite through
 // Mono.Data.Sqlite and turns the Jet SQL the project sends into SQLite SQL, no more:
 // TOP n -> LIMIT n at the same nesting level, @@identity -> last_insert_rowid(), ucase(x) -> x as

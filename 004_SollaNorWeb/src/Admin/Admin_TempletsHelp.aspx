@@ -17,12 +17,12 @@
     Templets（当前模板目录的地址，如 /templets/default/），或自定义标签的名称（换成该标签的内容）。
     length 可选，截取为该长度。</p>
   <h2>循环标签</h2>
-  <pre>{GP:New,type="get->id",num="10",pagenum="get->page",pageid="p1"}
-  {GP:New_top}……{/GP:New_top}
-  {GP:New_item}&lt;li&gt;{GP:New,fieldname="N_Title",length="20"/}&lt;/li&gt;{/GP:New_item}
-  {GP:New_alter}……{/GP:New_alter}
-  {GP:New_foot}……{/GP:New_foot}
-{/GP:New}</pre>
+  <pre>{GP:news,type="get->id",num="10",pagenum="get->page",pageid="p1"}
+  {GP:news_top}……{/GP:news_top}
+  {GP:news_item}&lt;li&gt;{GP:news,fieldname="N_Title",length="20"/}&lt;/li&gt;{/GP:news_item}
+  {GP:news_alter}……{/GP:news_alter}
+  {GP:news_foot}……{/GP:news_foot}
+{/GP:news}</pre>
   <p>按标签名与参数名在 xml/QueryParam.xml 中取查询（没有参数时取 noparameter 查询），参数值填入查询条件；
     "get-&gt;名称" 取地址栏中该参数的值，没有值时忽略该参数。num 为条数，pagenum 为页码，pageid 为分页标签的标识。
     每条记录输出一次 item（偶数行有 alter 时用 alter），top 在最前输出一次，foot 在最后输出一次；

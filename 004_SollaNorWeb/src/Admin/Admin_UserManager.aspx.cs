@@ -131,7 +131,7 @@ namespace SollaNor.Web.Admin
             lblIp.Text = model.U_LastLoginIp;
             lblJoinTime.Text = model.U_JoinTime.ToString();
             lblCount.Text =tbxCount.Text= model.U_LoginCount.ToString();  
-            tbxMessage.Text = model.U_Remart;
+            lblMessage.Text = tbxMessage.Text = model.U_Remart;
         }
         void HiddInput()
         {
