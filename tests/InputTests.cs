@@ -6,9 +6,12 @@ namespace SollaNor.Tests
     public class InputTests
     {
         [Fact]
-        public void FilterDoublesQuotesAndGivesNullForEmptyInput()
+        public void FilterRejectsSqlWordsAndQuotesButKeepsNamesHoldingThemAndGivesNullForEmptyInput()
         {
-            Assert.Equal("O''Brien", Input.Filter("O'Brien"));
+            Assert.Throws<System.Exception>(() => Input.Filter("O'Brien"));
+            Assert.Throws<System.Exception>(() => Input.Filter("Select"));
+            Assert.Throws<System.Exception>(() => Input.Filter("a*"));
+            Assert.Equal("sandy_webmaster", Input.Filter("sandy_webmaster"));
             Assert.Null(Input.Filter(""));
             Assert.Null(Input.Filter(null));
         }
@@ -27,6 +30,21 @@ namespace SollaNor.Tests
             Assert.Equal("", Input.GetSubString(null, 3));
             Assert.Equal("abc...", Input.GetSubString("abcdef", 3, "..."));
             Assert.Equal("ab", Input.GetSubString("ab", 3, "..."));
+        }
+
+        [Fact]
+        public void HtmlEncodingsKeepTheTextAsTyped()
+        {
+            Assert.Equal("Hello &lt;SCRIPT&gt;alert(1)</Script&gt;", Input.Htmls("Hello <SCRIPT>alert(1)</Script>"));
+            Assert.Equal("say \"hi\" c:\\x", Input.xmlToHtml(Input.HtmlToXml("say \\\"hi\\\" c:\\x")));
+            Assert.Equal("Comeonin,x=1hi", Input.FilterHTML("<p>Come on in, x=1 <b onclick=\"f()\">hi</b></p>"));
+        }
+
+        [Fact]
+        public void HexFromChsWritesTwoDigitsForEachByte()
+        {
+            Assert.Equal("610A6220", Input.GetHexFromChs("a\nb"));
+            Assert.Equal("a\nb ", Input.GetChsFromHex(Input.GetHexFromChs("a\nb")));
         }
 
         [Fact]

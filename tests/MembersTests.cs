@@ -175,6 +175,7 @@ namespace SollaNor.Tests
         public void AdminApprovesKeepingThePasswordLooksAndAdds()
         {
             string id = Member("h6-approve", 0);
+            site.Sql("update WeldeNex_User set U_JoinTime='2020-01-02 03:04:05' where UserID=" + id);
             WebClient c = site.NewClient();
             c.LoginAdmin();
             c.Get("/Admin/Admin_UserManager.aspx?cmd=edit&id=" + id);
@@ -182,7 +183,7 @@ namespace SollaNor.Tests
             f["ddlstate"] = "1";
             f["btnOk"] = "提交";
             Assert.Contains("恭喜操作完成！", c.Post(f));
-            Assert.Equal("1|" + Input.MD5("secret1") + "|h6-approve-true", Col("U_State, U_Pwd, U_TrueName", "h6-approve"));
+            Assert.Equal("1|" + Input.MD5("secret1") + "|h6-approve-true|2020-01-02 03:04:05", Col("U_State, U_Pwd, U_TrueName, U_JoinTime", "h6-approve"));
             Assert.Contains("<span id=\"lblstate\">已审核</span>", c.Get("/Admin/Admin_UserManager.aspx?cmd=look&id=" + id));
             Assert.Contains("普通会员", Login(site, "h6-approve", "secret1").Get("/UserManage.aspx"));
 

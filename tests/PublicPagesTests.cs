@@ -136,6 +136,7 @@ namespace SollaNor.Tests
         {
             WebClient c = site.NewClient();
             Assert.Contains("/h4none.htm模板页面不存在", c.Get("/h4none.html"));
+            Assert.Contains("/h4.none.htm模板页面不存在", c.Get("/h4.none.html"));
 
             File.WriteAllText(Path.Combine(site.SiteDir, "templets", Setting("Templets"), "h4badinclude.htm"), "{GP:include,filename=\"h4none.htm\"/}");
             string html = c.Get("/h4badinclude.html");

@@ -1,3 +1,4 @@
+using System;
 using SollaNor.DALFactory;
 using Xunit;
 
@@ -34,6 +35,16 @@ namespace SollaNor.Tests
             Assert.Contains("<strong>1</strong>", before);
             Assert.Contains("<a href=\"/x.html?page=2\">2</a>", before);
             Assert.DoesNotContain("webdings\">3", before);
+        }
+
+        [Fact]
+        public void LinkPatternTakesTheDateOfEachRead()
+        {
+            Collection coll = new Collection("yyyy");
+            coll.NewLinkPattern = "/{0}/(?<link>[^\"]+)";
+            Assert.Equal("/" + DateTime.Now.ToString("yyyy") + "/(?<link>[^\"]+)", coll.NewLinkPattern);
+            coll.DateFormat = "yyyy-MM";
+            Assert.Equal("/" + DateTime.Now.ToString("yyyy-MM") + "/(?<link>[^\"]+)", coll.NewLinkPattern);
         }
     }
 }

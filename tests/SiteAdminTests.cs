@@ -81,14 +81,22 @@ namespace SollaNor.Tests
         public void TemplatesAreAddedOpenedOneAtATimeAndDeleted()
         {
             string dir = Path.Combine(site.SiteDir, "templets");
-            Directory.CreateDirectory(Path.Combine(dir, "h8copy"));
-            foreach (string f in Directory.GetFiles(Path.Combine(dir, "default"))) File.Copy(f, Path.Combine(dir, "h8copy", Path.GetFileName(f)), true);
+            foreach (string copy in new[] { "h8copy", "h8move" })
+            {
+                Directory.CreateDirectory(Path.Combine(dir, copy));
+                foreach (string f in Directory.GetFiles(Path.Combine(dir, "default"))) File.Copy(f, Path.Combine(dir, copy, Path.GetFileName(f)), true);
+            }
             WebClient c = Admin();
             Assert.Contains("{GP:include,filename=", c.Get(A + "TempletsHelp.aspx"));
             Assert.Contains("<option value=\"h8copy\">h8copy</option>", c.Get(A + "Templets.aspx"));
             c.Post(Form("tbxName", "h8副本", "ddlTemplist", "h8copy", "rbtnlist", "1", "btnOk", "添加"));
             Assert.Equal("h8copy", Setting("Templets"));
             Assert.Equal("h8copy", site.Sql("select T_Path from WeldeNex_Templets where T_IsOpen=1"));
+            // the open row moves to another folder, and the settings follow it
+            string q = EditRow(c, ">h8副本<");
+            c.Post(Form(q + "tbxName", "h8副本", q + "tbxPath", "h8move", q + "cbxIsOpen", "on"), q + "ctl00");
+            Assert.Equal("h8move", Setting("Templets"));
+            Assert.Contains("<span id=\"lblTemp\">h8副本</span>", c.Get(A + "Config.aspx?cmd=look"));
             // back to default, opened in its row
             c = Admin();
             c.Get(A + "Templets.aspx");
@@ -99,7 +107,18 @@ namespace SollaNor.Tests
             c = Admin();
             string html = c.Get(A + "Templets.aspx");
             c.Post(Form(), "gv", "Delete$" + Row(html, ">h8副本<", "Delete"));
-            Assert.Equal("0", site.Sql("select count(*) from WeldeNex_Templets where T_Path='h8copy'"));
+            Assert.Equal("0", site.Sql("select count(*) from WeldeNex_Templets where T_Name='h8副本'"));
+            // a saved folder that no row holds shows as no template chosen
+            string file = Path.Combine(site.SiteDir, "xml", "web.config"), saved = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, saved.Replace("<Templets>default</Templets>", "<Templets>h8move</Templets>"));
+                Assert.Contains("<span id=\"lblTemp\">未选择模板</span>", c.Get(A + "Config.aspx?cmd=look"));
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
         }
 
         [Fact]

@@ -130,7 +130,7 @@ namespace SollaNor.DALFactory
                 {
                     datestr = DateTime.Now.ToString(DateFormat);
                 }
-                return _newLinkPattern=string.Format(_newLinkPattern, datestr);
+                return string.Format(_newLinkPattern, datestr);
             }
             set
             {
@@ -239,6 +239,7 @@ namespace SollaNor.DALFactory
             }
             catch (WebException ex)
             {
+                if (ex.Response != null) ex.Response.Close();
                 htmlCode = "qsError:无法获取页面代码，失败原因可能是：" + ex.Message;
             }
             return htmlCode;
@@ -265,6 +266,7 @@ namespace SollaNor.DALFactory
             }
             catch (WebException ex)
             {
+                if (ex.Response != null) ex.Response.Close();
                 htmlCode = "qsError:无法获取页面代码，失败原因可能是：" + ex.Message;
             }
             return htmlCode;
@@ -287,7 +289,7 @@ namespace SollaNor.DALFactory
                 {
                     tmpLink = string.Format("http://{0}{1}", TargetUrl.Host, tmpLink);
                 }
-                else if (tmpLink.IndexOf(TargetUrl.Host) == -1 && tmpLink.ToLower().IndexOf("http://") == -1)//假如 htmlLink值里面不包含当前页面的主机名及http://
+                else if (tmpLink.IndexOf(TargetUrl.Host) == -1 && tmpLink.ToLower().IndexOf("http://") == -1 && tmpLink.ToLower().IndexOf("https://") == -1)//假如 htmlLink值里面不包含当前页面的主机名及http://或https://
                 {
                     string formatUrl = TargetUrl.AbsoluteUri;
                     tmpLink = formatUrl.Substring(0, formatUrl.LastIndexOf("/") + 1) + tmpLink;

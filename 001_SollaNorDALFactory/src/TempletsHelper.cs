@@ -130,7 +130,7 @@ namespace SollaNor.DALFactory
                     {
                         itempItem.NewValue = reader.ReadToEnd();
                     }
-                    newhtml = Regex.Replace(newhtml, itempItem.FullTag, itempItem.NewValue, regOp);
+                    newhtml = Regex.Replace(newhtml, Regex.Escape(itempItem.FullTag), itempItem.NewValue.Replace("$", "$$"), regOp);
                 }
                 catch
                 {
@@ -465,7 +465,7 @@ namespace SollaNor.DALFactory
             {
                 CurrPage = 1;
             }
-            string url = CurUrl;
+            string url = CurUrl.Replace("{", "{{").Replace("}", "}}");
 
             if (CurUrl.ToLower().IndexOf("page=") == -1)
             {

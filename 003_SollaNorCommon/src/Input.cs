@@ -21,9 +21,9 @@ namespace SollaNor.Common
             string sInput1 = sInput.ToLower();
             string sInput2 = sInput;
 
-            string pattern = @"*|and|exec|insert|select|delete|update|count|master|truncate|declare|char(|mid(|chr(|'";
+            string pattern = @"\*|\b(and|exec|insert|select|delete|update|count|master|truncate|declare)\b|char\(|mid\(|chr\(|'";
 
-            if (Regex.Match(sInput1, Regex.Escape(pattern), RegexOptions.Compiled | RegexOptions.IgnoreCase).Success)
+            if (Regex.Match(sInput1, pattern, RegexOptions.Compiled | RegexOptions.IgnoreCase).Success)
             {
                 throw new Exception("字符串中含有非法字符!");
             }
@@ -41,7 +41,7 @@ namespace SollaNor.Common
                 return "";
             Regex objRegExp1 = new Regex("<script[\\s\\S]+</script *>", RegexOptions.IgnoreCase);
             Regex objRegExp2 = new Regex(" href *= *[\\s\\S]*script *:", RegexOptions.IgnoreCase);
-            Regex objRegExp3 = new Regex(" on[\\s\\S]*=", RegexOptions.IgnoreCase);
+            Regex objRegExp3 = new Regex(" on\\w+ *=", RegexOptions.IgnoreCase);
             Regex objRegExp4 = new Regex("<iframe[\\s\\S]+</iframe *>", RegexOptions.IgnoreCase);
             Regex objRegExp5 = new Regex("<frameset[\\s\\S]+</frameset *>", RegexOptions.IgnoreCase);
             Regex objRegExp6 = new Regex("\\<img[^\\>]+\\>", RegexOptions.IgnoreCase);
@@ -72,9 +72,9 @@ namespace SollaNor.Common
         {
             if ((Input != string.Empty) && (Input != null))
             {
-                string Inputs = Input.ToLower();
-                Inputs = Inputs.Replace("<script", "&lt;script");
-                Inputs = Inputs.Replace("script>", "script&gt;");
+                string Inputs = Input;
+                Inputs = Regex.Replace(Inputs, "<(?=script)", "&lt;", RegexOptions.IgnoreCase);
+                Inputs = Regex.Replace(Inputs, "(?<=script)>", "&gt;", RegexOptions.IgnoreCase);
                 Inputs = Inputs.Replace("<%", "&lt;%");
                 Inputs = Inputs.Replace("%>", "%&gt;");
                 Inputs = Inputs.Replace("<$", "&lt;$");
@@ -89,7 +89,6 @@ namespace SollaNor.Common
         public static string ToTxt(string Input)
         {
             StringBuilder Inputs = new StringBuilder(Input);
-            Inputs.Replace("&amp;", "&");
             Inputs.Replace("&nbsp;", " ");
             Inputs.Replace("<br>", "\r\n");
             Inputs.Replace("<br>", "\n");
@@ -97,6 +96,7 @@ namespace SollaNor.Common
             Inputs.Replace("<br />", "\r\n");
             Inputs.Replace("&lt;", "<");
             Inputs.Replace("&gt;", ">");
+            Inputs.Replace("&amp;", "&");
             return Inputs.ToString();
         }
         /// <summary>
@@ -232,7 +232,7 @@ namespace SollaNor.Common
 
             List<int> a = new List<int>();
             Random R = new Random();
-            for (int I = 0; I < Count; I++)
+            for (int I = 0; I < Count && I < maxValue - minValue; I++)
             {
                 while (true)
                 {
@@ -271,7 +271,7 @@ namespace SollaNor.Common
         {
             string val = code;
             val = val.Replace("\\\"", "&#034;");
-            val = code.Replace("\\", "&#039;");
+            val = val.Replace("\\", "&#039;");
             val = val.Replace("&", "&amp;");
             val = val.Replace(">", "&gt;");
             val = val.Replace("<", "&lt;");
@@ -295,7 +295,7 @@ namespace SollaNor.Common
             String hex = "";
             for (int i = 0; i < b.Length; i++)
             {
-                hex += string.Format("{0:X}", b[i]);
+                hex += string.Format("{0:X2}", b[i]);
             }
             return hex;
         }
@@ -408,9 +408,9 @@ namespace SollaNor.Common
         public static string DecodeBase64(string Code)
         {
             string decode = "";
-            byte[] bytes = Convert.FromBase64String(Code);
             try
             {
+                byte[] bytes = Convert.FromBase64String(Code);
                 decode = Encoding.GetEncoding("gbk").GetString(bytes);
             }
             catch

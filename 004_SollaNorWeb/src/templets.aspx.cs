@@ -25,7 +25,7 @@ namespace SollaNor.Web
             }
 
             //取得页名，并首先统一为模板默认的.html替换扩展名为.htm的缓存文件；
-            pageURL =pageURL.Remove(pageURL.IndexOf(".") + 4, 1);
+            pageURL =pageURL.Remove(pageURL.LastIndexOf(".") + 4, 1);
 
 
             //在回发页不执行读模板和替换标签函数

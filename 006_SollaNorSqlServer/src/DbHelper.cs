@@ -824,7 +824,7 @@ namespace SollaNor.SqlServer
                 SqlCommand cmd = new SqlCommand(str, SqlConn);
                 cmd.CommandType = CommandType.Text;
                 SqlConn.Open();
-                iret = Convert.ToInt32(cmd.ExecuteScalar());
+                iret = cmd.ExecuteNonQuery();
                 cmd.Dispose();
                 SqlConn.Dispose();
                 SqlConn.Close();
@@ -902,7 +902,7 @@ namespace SollaNor.SqlServer
                 SqlConn.Open();
                 SqlDataReader sdr = cmd.ExecuteReader();
                 dt.Load(sdr);
-                if (sdr.NextResult() && sdr.Read())
+                if (!sdr.IsClosed && sdr.Read())
                 {
                     RecordCount = Convert.ToInt32(sdr["RecordCount"]);
                 }

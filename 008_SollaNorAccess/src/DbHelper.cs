@@ -1310,7 +1310,7 @@ namespace SollaNor.Access
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.CommandType = CommandType.Text;
                 conn.Open();
-                result = Convert.ToInt32(cmd.ExecuteScalar());
+                result = cmd.ExecuteNonQuery();
                 cmd.Dispose();
                 conn.Dispose();
                 conn.Close();

@@ -76,10 +76,10 @@ namespace SollaNor.Web.Admin
             tbxInfo.Text = config.RegInfo;
             lblRegInfo.Text = Input.GetSubString(config.RegInfo, 200, "....");
             lblNotice.Text = tbxNotice.Text = config.Notice;
-            // Templets must be empty or equal a listed T_Path. Otherwise FindByValue on the next
-            // line returns null.
-            ddlTemp.SelectedValue = config.Templets;
-            lblTemp.Text = ddlTemp.Items.FindByValue(config.Templets).Text;
+            // A Templets that is no listed T_Path shows as the empty placeholder.
+            ListItem temp = ddlTemp.Items.FindByValue(config.Templets) ?? ddlTemp.Items[0];
+            ddlTemp.SelectedValue = temp.Value;
+            lblTemp.Text = temp.Text;
             // Regxy is rich text from the editor, so it is filtered before the preview is cut.
             lblXy.Text = Input.GetSubString(Input.FilterHTML(config.Regxy), 200, ".....");
             fckxy.Value = config.Regxy;

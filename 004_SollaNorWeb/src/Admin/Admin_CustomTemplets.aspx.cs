@@ -78,11 +78,9 @@ namespace SollaNor.Web.Admin
             string FieldName=qsRequest.GetString(tbxName.UniqueID).ToLower().Trim();
             string Value=qsRequest.GetString(tbxValue.UniqueID);
             string Info=qsRequest.GetString(tbxInfo.UniqueID);
-            if (string.IsNullOrEmpty(cmd))
-            {
-                if (BusinessFacadeFrameWork.get_table_fileds("weldenex_temp", "tempid", "t_fieldname", FieldName) != "")
-                    OperaTips.ShowTips("抱歉,您已经自定义过" + FieldName + "标识的标签!", qsRequest.GetRawUrl(), false, true, false);
-            }
+            string usedID = BusinessFacadeFrameWork.get_table_fileds("weldenex_temp", "tempid", "t_fieldname", FieldName);
+            if (usedID != "" && usedID != id.ToString())
+                OperaTips.ShowTips("抱歉,您已经自定义过" + FieldName + "标识的标签!", qsRequest.GetRawUrl(), false, true, false);
             if (string.IsNullOrEmpty(Value))
                 OperaTips.ShowTips("抱歉,标签对应的内容不能为空!", Request.RawUrl, false, true, false);
             string current_path = BusinessFacadeFrameWork.execSQL("select t_path from weldenex_templets where t_isopen=True");

@@ -92,7 +92,7 @@ namespace SollaNor.Web.Admin
                 Regex r = new Regex(@"\.htm|\.css|\.js|\.txt", RegexOptions.IgnoreCase);
                 if (r.Match(this.tvList.SelectedNode.Value).Success)
                 {
-                    using (FileStream fss = new FileStream(Server.MapPath(this.tvList.SelectedNode.ValuePath), FileMode.Open, FileAccess.ReadWrite))
+                    using (FileStream fss = new FileStream(Server.MapPath(this.tvList.SelectedNode.ValuePath), FileMode.Open, FileAccess.Read))
                     {
                         using (StreamReader sr = new StreamReader(fss, System.Text.Encoding.GetEncoding("GB2312")))
                         {

@@ -111,6 +111,10 @@ namespace SollaNor.Web.Admin
              }
              model.T_IsOpen = isopen;
          } 
+         else if (isopen)
+         {
+             XmlOpera.UpdateXmlByKey("/xml/web.config", "Templets", path);
+         }
          model.DataTable_Action_ = "Update";
             BusinessFacadeFrameWork.WeldeNex_TempletsInsertUpdateDelete(model);
             this.gv.EditIndex = -1;
@@ -144,7 +148,8 @@ namespace SollaNor.Web.Admin
             List<WeldeNex_TempletsEntity> list =  BusinessFacadeFrameWork.WeldeNex_TempletsList(new QueryParam(), out totle);
             foreach (WeldeNex_TempletsEntity row in list)
             {
-                ddlTemplist.Items.Add(new ListItem(row.T_Path, row.T_Path));
+                if (Directory.Exists(Server.MapPath("/templets/" + row.T_Path)))
+                    ddlTemplist.Items.Add(new ListItem(row.T_Path, row.T_Path));
             }
             foreach (string item in dirs)
             {

@@ -174,7 +174,7 @@ namespace SollaNor.Web.Admin
           model.U_Bank =qsRequest.GetString(tbxbank.UniqueID);
           model.U_IDCard=qsRequest.GetString(tbxIDCard.UniqueID);
           model.U_State =qsRequest.GetInt(ddlstate.UniqueID);
-          model.U_JoinTime = System.DateTime.Now;
+          if (cmd == "add") model.U_JoinTime = System.DateTime.Now;
           model.U_LoginCount=qsRequest.GetInt(tbxCount.UniqueID);
           switch(cmd)
           {
