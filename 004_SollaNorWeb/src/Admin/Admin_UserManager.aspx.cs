@@ -174,7 +174,6 @@ namespace SollaNor.Web.Admin
           model.U_Bank =qsRequest.GetString(tbxbank.UniqueID);
           model.U_IDCard=qsRequest.GetString(tbxIDCard.UniqueID);
           model.U_State =qsRequest.GetInt(ddlstate.UniqueID);
-          if (cmd == "add") model.U_JoinTime = System.DateTime.Now;
           model.U_LoginCount=qsRequest.GetInt(tbxCount.UniqueID);
           switch(cmd)
           {
@@ -184,6 +183,7 @@ namespace SollaNor.Web.Admin
                   OperaTips.ShowTips("抱歉，密码不能为空！", qsRequest.GetRawUrl(), false, true, false);
               }
               model.U_Pwd = Input.MD5(pwd);
+              model.U_JoinTime = System.DateTime.Now;
                model.DataTable_Action_ = "Insert";
               break;
               case "edit":
