@@ -10,8 +10,7 @@ namespace SollaNor.Config
             get
             {
                 // WebDAL "Access" yields "SollaNor.Access".
-                string value = string.Format("SollaNor.{0}", ConfigurationManager.AppSettings["WebDAL"]);
-                return value;
+                return string.Format("SollaNor.{0}", ConfigurationManager.AppSettings["WebDAL"]);
             }
         }
 
