@@ -12,7 +12,7 @@ namespace SollaNor.Common
             return (WeldeNex_Config)Serialization.Load(typeof(WeldeNex_Config), path);
         }
 
-        public static void Serialiaze(WeldeNex_Config config, string path)
+        public static void Serialize(WeldeNex_Config config, string path)
         {
             Serialization.Save(config, path);
         }

@@ -18,17 +18,13 @@ namespace SollaNor.Common
         {
             if (sInput == null || sInput == "")
                 return null;
-            string sInput1 = sInput.ToLower();
-            string sInput2 = sInput;
-
             string pattern = @"\*|\b(and|exec|insert|select|delete|update|count|master|truncate|declare)\b|char\(|mid\(|chr\(|'";
 
-            if (Regex.Match(sInput1, pattern, RegexOptions.Compiled | RegexOptions.IgnoreCase).Success)
+            if (Regex.Match(sInput.ToLower(), pattern, RegexOptions.Compiled | RegexOptions.IgnoreCase).Success)
             {
                 throw new Exception("字符串中含有非法字符!");
             }
-            sInput2 = sInput2.Replace("'", "''");
-            return sInput2;
+            return sInput.Replace("'", "''");
         }
         /// <summary>
         /// 过滤html
@@ -190,18 +186,18 @@ namespace SollaNor.Common
             {
                 return "";
             }
-            string Str0 = string.Empty;
-            int Num1 = 0;
+            string result = string.Empty;
+            int byteCount = 0;
             foreach (char key in Str)
             {
-                Num1 = Num1 + Encoding.Default.GetByteCount(key.ToString());
-                if (Num1 > Num)
+                byteCount = byteCount + Encoding.Default.GetByteCount(key.ToString());
+                if (byteCount > Num)
                 {
                     break;
                 }
-                Str0 = Str0 + key;
+                result = result + key;
             }
-            return Str0;
+            return result;
         }
         /// <summary>
         /// 取字符串左边字符，取不到，则返回为空字符串,过长的字符用后面指定的字符代替
@@ -290,8 +286,8 @@ namespace SollaNor.Common
             {
                 s += " ";//空格   
             }
-            System.Text.Encoding reg = System.Text.Encoding.GetEncoding("gb2312");
-            byte[] b = reg.GetBytes(s);
+            System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("gb2312");
+            byte[] b = encoding.GetBytes(s);
             String hex = "";
             for (int i = 0; i < b.Length; i++)
             {
@@ -332,8 +328,8 @@ namespace SollaNor.Common
                     throw new ArgumentException("hex is not a valid hex number!", "hex");
                 }
             }
-            System.Text.Encoding reg = System.Text.Encoding.GetEncoding("gb2312");
-            return reg.GetString(bytes);
+            System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("gb2312");
+            return encoding.GetString(bytes);
         }
         /// <summary>
         /// 检测是否是双字节字符

@@ -140,7 +140,7 @@ namespace SollaNor.Web.Admin
             config.UserMessage = qsRequest.GetString(tbxUserMsg.UniqueID);
             config.PackName = qsRequest.GetString(tbxPackName.UniqueID);
 
-            Common.Config.Serialiaze(config, Server.MapPath("~/xml/web.config"));
+            Common.Config.Serialize(config, Server.MapPath("~/xml/web.config"));
 
             #region 更新模板的状态
             // Every open flag is cleared first and then the chosen path is opened, so at most one
