@@ -43,8 +43,7 @@ namespace SollaNor.AbstractDAL
             // assembly cannot be found. CreateInstance returns null for a missing type, which
             // leaves the instance null. A type not derived from DataProvider fails the cast with
             // InvalidCastException.
-            DataProvider sqlProvider = (DataProvider)Assembly.Load(BaseConfig.Path).CreateInstance(BaseConfig.Path + ".DbHelper");
-            _defaultInstance = sqlProvider;
+            _defaultInstance = (DataProvider)Assembly.Load(BaseConfig.Path).CreateInstance(BaseConfig.Path + ".DbHelper");
             
         }
 
