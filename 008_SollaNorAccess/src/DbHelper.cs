@@ -1252,7 +1252,7 @@ namespace SollaNor.Access
                 string sql = string.Format("select {0} from {1} where ucase({2})=@where_value", table_fileds, table_name, where_fileds);
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.CommandType = CommandType.Text;
-                cmd.Parameters.Add("@where_value", OleDbType.VarWChar).Value = (object)where_value ?? string.Empty;
+                cmd.Parameters.Add("@where_value", OleDbType.VarWChar).Value = where_value ?? string.Empty;
                 conn.Open();
                 OleDbDataReader reader = cmd.ExecuteReader();
                 if (reader.Read())
@@ -1276,8 +1276,7 @@ namespace SollaNor.Access
             string str = "";
             using (OleDbConnection conn = GetSqlConnection())
             {
-                string strSql = sql;
-                OleDbCommand cmd = new OleDbCommand(strSql, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.CommandType = CommandType.Text;
                 conn.Open();
                 OleDbDataReader reader = cmd.ExecuteReader();
