@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data.SqlClient;
 using System.Data;
-using System.Collections.Generic;
 using SollaNor.AbstractDAL;
 using SollaNor.Model;
 using SollaNor.Common;
@@ -19,7 +18,7 @@ namespace SollaNor.SqlServer
         /// </summary>
         public DbHelper()
         {
-            ConnString = SollaNor.Config.BaseConfig.ConStr; ;
+            ConnString = SollaNor.Config.BaseConfig.ConStr;
         }
         /// <summary>
         /// 可选数据库
@@ -766,7 +765,7 @@ namespace SollaNor.SqlServer
 
                 SqlCommand cmd = new SqlCommand(SQL, SqlConn);
                 cmd.CommandType = CommandType.Text;
-                cmd.Parameters.Add("@where_value", SqlDbType.NVarChar).Value = (object)where_value ?? string.Empty;
+                cmd.Parameters.Add("@where_value", SqlDbType.NVarChar).Value = where_value ?? string.Empty;
                
                 SqlConn.Open();
                 SqlDataReader dr= cmd.ExecuteReader();
