@@ -1,4 +1,4 @@
--- SollaNor: tables and stored procedures for WebDAL=SqlServer (006_SollaNorSqlServer/src/DbHelper.cs).
+-- SollaNor: tables and stored procedures for WebDAL=SqlServer (SollaNor.SqlServer/src/DbHelper.cs).
 -- VeldavioPage pages with OFFSET/FETCH, so it needs SQL Server 2012 or later.
 
 CREATE TABLE dbo.WeldeNex_New (
