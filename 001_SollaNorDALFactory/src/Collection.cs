@@ -309,9 +309,7 @@ namespace SollaNor.DALFactory
             foreach (string url in lst) {
                 try
                 {
-                    string html;
-                    Uri targetUrl = new Uri(url);
-                    html = GetRemovePage(targetUrl);
+                    string html = GetRemovePage(new Uri(url));
                     Regex reg = new Regex(NewTitlePattern,rop);
                     Match m = reg.Match(html);
                     if (m.Success)

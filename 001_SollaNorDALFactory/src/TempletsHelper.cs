@@ -149,8 +149,7 @@ namespace SollaNor.DALFactory
         public MatchCollection GetAllSameTemp(string html, string tableName, ITemplets itemp)
         {
             Regex reg = new Regex(itemp.GetRegularExp(tableName), regOp);
-            MatchCollection mc = reg.Matches(html);
-            return mc;
+            return reg.Matches(html);
         }
         /// <summary>
         /// 替换全部的单个标签
@@ -342,22 +341,16 @@ namespace SollaNor.DALFactory
                 {
                     rt.ItemHtml = m.Groups["temp"].Value;
                 }
+                System.Data.DataView dv = BusinessFacadeFrameWork.GetViewList(qp, out TotalRecord);
+                if (!string.IsNullOrEmpty(Pageid))//如果分页标签定义了
                 {
-                    System.Data.DataView dv = BusinessFacadeFrameWork.GetViewList(qp, out TotalRecord);
-                    {
-                        {
-                            if (!string.IsNullOrEmpty(Pageid))//如果分页标签定义了
-                            {
-                                WeldeNex_PageTemp pt = new WeldeNex_PageTemp();
-                                string CurUrl = System.Web.HttpContext.Current.Request.RawUrl;
-                                pt.NewValue = CreatePage(TotalRecord, qp.PageSize, qp.PageIndex, CurUrl);
-                                newhtml = Regex.Replace(newhtml, pt.GetRegularExp(Pageid), pt.NewValue, regOp);
-                            }
-                            
-                            newhtml = ReplaceRepeatTemp(newhtml, dv, rt);
-                        }
-                    }
+                    WeldeNex_PageTemp pt = new WeldeNex_PageTemp();
+                    string CurUrl = System.Web.HttpContext.Current.Request.RawUrl;
+                    pt.NewValue = CreatePage(TotalRecord, qp.PageSize, qp.PageIndex, CurUrl);
+                    newhtml = Regex.Replace(newhtml, pt.GetRegularExp(Pageid), pt.NewValue, regOp);
                 }
+
+                newhtml = ReplaceRepeatTemp(newhtml, dv, rt);
             }
             else
             {
@@ -373,14 +366,12 @@ namespace SollaNor.DALFactory
         /// <returns>替换完成的代码</returns>
         public string ReplaceSingleTemp(string html, WeldeNex_SingleTemp sltemp)
         {
-            string newhtml;
             string strTemp = sltemp.newValue;
             if (sltemp.Length > 0)
             {
                 strTemp = Input.GetSubString(strTemp, sltemp.Length, "...");
             }
-            newhtml = Regex.Replace(html, sltemp.FullTag, strTemp.Replace("$", "$$"), regOp);
-            return newhtml;
+            return Regex.Replace(html, sltemp.FullTag, strTemp.Replace("$", "$$"), regOp);
         }
         /// <summary>
         /// 利用循环模板标签生成相应的新代码
@@ -391,7 +382,6 @@ namespace SollaNor.DALFactory
         /// <returns>替换完成的代码</returns>
         public string ReplaceRepeatTemp(string html, System.Data.DataView dv, WeldeNex_RepeatTemp rt)
         {
-            string newhtml = html;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             System.Data.DataTable dt = dv.Table;
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -419,7 +409,7 @@ namespace SollaNor.DALFactory
             }
             string resultTemp = sb.ToString();
             resultTemp = Regex.Replace(resultTemp, "{[/]?" + TempletsHelper.tempPrefix + ":" + rt.TableName + "_[^}]+}", "", regOp);//屏蔽所有剩余top和foot标签
-            resultTemp = newhtml.Replace(rt.FullTag, resultTemp);
+            resultTemp = html.Replace(rt.FullTag, resultTemp);
             return resultTemp;
         }
         /// <summary>
@@ -431,12 +421,10 @@ namespace SollaNor.DALFactory
         /// <returns></returns>
         public string ReplaceTemplets(string templetsHtml, string tableName, System.Data.DataRow row)
         {
-            List<WeldeNex_SingleTemp> sltemplist = new List<WeldeNex_SingleTemp>();
-            sltemplist = GetSingleTemp(templetsHtml, tableName);
+            List<WeldeNex_SingleTemp> sltemplist = GetSingleTemp(templetsHtml, tableName);
             foreach (WeldeNex_SingleTemp sltemp in sltemplist)
             {
-                string fieldValue = row[sltemp.FieldName].ToString();
-                sltemp.newValue = fieldValue;
+                sltemp.newValue = row[sltemp.FieldName].ToString();
                 templetsHtml = ReplaceSingleTemp(templetsHtml, sltemp);
             }
             return templetsHtml;
@@ -490,7 +478,7 @@ namespace SollaNor.DALFactory
             {
                 PageHtml.Append("            <li><a href=\"" + string.Format(url, CurrPage - 1) + "\"><font face=\"webdings\">3</font></a></li>\r\n");
             }
-            int PageB = (int)((CurrPage - 1) / ShowPage) * ShowPage + 1;
+            int PageB = (CurrPage - 1) / ShowPage * ShowPage + 1;
             for (int i = PageB, id = PageB + ShowPage - 1; i <= id; i++)
             {
                 if (i > PageCount)
