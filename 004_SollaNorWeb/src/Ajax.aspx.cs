@@ -53,11 +53,9 @@ namespace SollaNor.Web
             BuildAjaxString("success", "success", "恭喜,登录成功!", "恭喜,登录成功!", true);
         }
 
-        protected string ReplaceHTML(string sTargetText)
+        protected string WrapInCData(string sTargetText)
         {
-            string returnString = "";
-            returnString = returnString + "<![CDATA[" + sTargetText + "]]>";
-            return returnString;
+            return "<![CDATA[" + sTargetText + "]]>";
         }
 
         protected string BuildAjaxString(string jsstate, string result, string jsmsg, string resultHTML, bool isWrite)
@@ -67,7 +65,7 @@ namespace SollaNor.Web
             AjaxStr = AjaxStr + "<state>" + jsstate + "</state>\r\n";
             AjaxStr = AjaxStr + "<result>" + result + "</result>\r\n";
             AjaxStr = AjaxStr + "<message>" + jsmsg + "</message>\r\n";
-            AjaxStr = AjaxStr + "<resulthtml>" + ReplaceHTML(resultHTML) + "</resulthtml>\r\n";
+            AjaxStr = AjaxStr + "<resulthtml>" + WrapInCData(resultHTML) + "</resulthtml>\r\n";
             AjaxStr += "</AjaxReturn>";
             if (isWrite == true)
             {

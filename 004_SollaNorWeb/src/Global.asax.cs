@@ -59,10 +59,9 @@ namespace SollaNor.Web
 
         protected void Application_Error(object sender, EventArgs e)
         {
-            Exception erroInfo = Server.GetLastError().GetBaseException();
-            string oo = erroInfo.ToString();
-            Regex ro = new Regex("文件(.*)不存在");
-            if (ro.Match(oo).Success)
+            Exception error = Server.GetLastError().GetBaseException();
+            Regex fileMissing = new Regex("文件(.*)不存在");
+            if (fileMissing.Match(error.ToString()).Success)
             {
                 Server.ClearError();
                 Response.Redirect("/OperaTips.aspx");

@@ -24,15 +24,15 @@ namespace SollaNor.Web
             if (!IsPostBack)
             {
                 TempletsHelper t = new TempletsHelper(WebConfig.Templets,"newslist.htm");
-                string strhtmp = t.GetHtml();
-                strhtmp = t.ReplaceAllInclude(strhtmp, "include");
-                strhtmp = t.ReplaceAllSingle(strhtmp, "Config");
+                string html = t.GetHtml();
+                html = t.ReplaceAllInclude(html, "include");
+                html = t.ReplaceAllSingle(html, "Config");
                 int tid = qsRequest.GetInt("id", true);
-                strhtmp = t.ReplaceRepeatTemp(strhtmp);
-                string type=BusinessFacadeFrameWork.get_table_fileds("WeldeNex_NewType", "t_title", "newtypeid", tid.ToString());
-                strhtmp = Regex.Replace(strhtmp, "<title>", "<title>" + type, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                html = t.ReplaceRepeatTemp(html);
+                string title = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_NewType", "t_title", "newtypeid", tid.ToString());
+                html = Regex.Replace(html, "<title>", "<title>" + title, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                 Response.ContentType = "text/html";
-                Response.Write(strhtmp);
+                Response.Write(html);
             }
         }
     }

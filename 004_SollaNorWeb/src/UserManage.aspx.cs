@@ -57,8 +57,7 @@ namespace SollaNor.Web
                 switch (action.ToLower())
                 {
                     case "default":
-                        string type = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_UserType", "U_TypeName", "UserTypeID", ue.U_UserTypeID.ToString());
-                        lblTypeName.Text = type;
+                        lblTypeName.Text = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_UserType", "U_TypeName", "UserTypeID", ue.U_UserTypeID.ToString());
                         PhDef.Visible = true;
                         break;
                     case "info":
@@ -91,8 +90,7 @@ namespace SollaNor.Web
                         SollaNor.Common.OperaTips.ShowTips("退出成功！","Default.Aspx",true,true,true);
                         break;
                     default:
-                        string type1 = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_UserType", "U_TypeName", "UserTypeID", ue.U_UserTypeID.ToString());
-                        lblTypeName.Text = type1;
+                        lblTypeName.Text = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_UserType", "U_TypeName", "UserTypeID", ue.U_UserTypeID.ToString());
                         PhDef.Visible = true;
                         break;
                 }

@@ -115,8 +115,8 @@ namespace SollaNor.Web
             user.U_LastLoginIp = qsRequest.GetIP();
             user.U_LastLoginTime = System.DateTime.Now;
 
-            string username = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_User", "UserID", "U_UserName", user.U_UserName);
-            if(!Input.IsNull(username))
+            string existingUserID = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_User", "UserID", "U_UserName", user.U_UserName);
+            if(!Input.IsNull(existingUserID))
             {
                 OperaTips.ShowTipsWithJs(this.Page, "抱歉，用户名已经存在，请重新换一个用户名！");
                 return;
