@@ -54,8 +54,7 @@ namespace SollaNor.Web.Admin
 
         protected void gv_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
-            int count = 0;//判断数据库中有多少个管理员帐号。
-            count = Input.IsNumeric(BusinessFacadeFrameWork.get_table_fileds("WeldeNex_Admin", "count(AdminID)", "1", "1"), 0);
+            int count = Input.IsNumeric(BusinessFacadeFrameWork.get_table_fileds("WeldeNex_Admin", "count(AdminID)", "1", "1"), 0);
             if (count == 1)
             {
                 OperaTips.ShowTips("抱歉，最少要有一个管理员账号！", Request.RawUrl, false, true, false);

@@ -54,21 +54,21 @@ namespace SollaNor.Web.Admin
         /// <param name="node"></param>
         protected void GetDirAndFiles(string dirName, TreeNode node)
         {
-            string[] directorys = Directory.GetDirectories(Server.MapPath(dirName));
-            foreach (string directory in directorys)
+            string[] directories = Directory.GetDirectories(Server.MapPath(dirName));
+            foreach (string directory in directories)
             {
-                string dirNam = directory.Substring(directory.LastIndexOf("\\") + 1, directory.Length - directory.LastIndexOf("\\") - 1);
-                TreeNode nodess = new TreeNode(dirNam, dirNam);
-                nodess.ImageUrl = "/admin/images/closefolder.gif";
-                node.ChildNodes.Add(nodess);
+                string folderName = directory.Substring(directory.LastIndexOf("\\") + 1, directory.Length - directory.LastIndexOf("\\") - 1);
+                TreeNode folderNode = new TreeNode(folderName, folderName);
+                folderNode.ImageUrl = "/admin/images/closefolder.gif";
+                node.ChildNodes.Add(folderNode);
             }
             string[] files = Directory.GetFiles(Server.MapPath(dirName));
             foreach (string file in files)
             {
                 string fileName = file.Substring(file.LastIndexOf("\\") + 1, file.Length - file.LastIndexOf("\\") - 1);
-                TreeNode nodefile = new TreeNode(fileName, fileName);
-                nodefile.ImageUrl = "/admin/images/singlepage.gif";
-                node.ChildNodes.Add(nodefile);
+                TreeNode fileNode = new TreeNode(fileName, fileName);
+                fileNode.ImageUrl = "/admin/images/singlepage.gif";
+                node.ChildNodes.Add(fileNode);
             }
         }
         #endregion
@@ -92,9 +92,9 @@ namespace SollaNor.Web.Admin
                 Regex r = new Regex(@"\.htm|\.css|\.js|\.txt", RegexOptions.IgnoreCase);
                 if (r.Match(this.tvList.SelectedNode.Value).Success)
                 {
-                    using (FileStream fss = new FileStream(Server.MapPath(this.tvList.SelectedNode.ValuePath), FileMode.Open, FileAccess.Read))
+                    using (FileStream fs = new FileStream(Server.MapPath(this.tvList.SelectedNode.ValuePath), FileMode.Open, FileAccess.Read))
                     {
-                        using (StreamReader sr = new StreamReader(fss, System.Text.Encoding.GetEncoding("GB2312")))
+                        using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.GetEncoding("GB2312")))
                         {
                             btnOk.Enabled = true;
                             tbxConten.Text = sr.ReadToEnd();
@@ -121,9 +121,9 @@ namespace SollaNor.Web.Admin
             {
                 try
                 {
-                    using (FileStream fss = new FileStream(Server.MapPath(lblPath.Text), FileMode.Create, FileAccess.Write))
+                    using (FileStream fs = new FileStream(Server.MapPath(lblPath.Text), FileMode.Create, FileAccess.Write))
                     {
-                        using (StreamWriter sw = new StreamWriter(fss, System.Text.Encoding.GetEncoding("GB2312")))
+                        using (StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("GB2312")))
                         {
                             sw.Write(tbxConten.Text);
                             OperaTips.ShowTipsWithJs(this, "恭喜，文件修改成功！");

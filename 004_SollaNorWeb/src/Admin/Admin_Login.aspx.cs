@@ -33,13 +33,13 @@ namespace SollaNor.Web.Admin
         protected void ibtnLogin_Click(object sender, ImageClickEventArgs e)
         {
             string username = SollaNor.Common.Input.Filter(SollaNor.Common.qsRequest.GetString(tbxUid.UniqueID));
-            string passwords = Input.MD5(qsRequest.GetString(tbxPwd.UniqueID));
-            string selstr = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_Admin", "A_PassWord", "A_UserName", username);
-            if (string.IsNullOrEmpty(selstr))
+            string passwordHash = Input.MD5(qsRequest.GetString(tbxPwd.UniqueID));
+            string storedHash = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_Admin", "A_PassWord", "A_UserName", username);
+            if (string.IsNullOrEmpty(storedHash))
             {
                 OperaTips.ShowTips("抱歉，不存在此管理账号！", Request.RawUrl, false, true, true);
             }
-            if (!passwords.Equals(selstr))
+            if (!passwordHash.Equals(storedHash))
             {
                 OperaTips.ShowTips("抱歉，您输入的密码不正确！", Request.RawUrl, false, true, true);
                 return;

@@ -31,7 +31,7 @@ namespace SollaNor.Web.Admin
             }
             if (!IsPostBack)
             {
-                BindUserType();
+                BindNewType();
                 Bind();
             }
         }
@@ -80,7 +80,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 绑定类型
         /// </summary>
-        private void BindUserType()
+        private void BindNewType()
         {
             int rowsCount = 0;
             QueryParam q = new QueryParam();

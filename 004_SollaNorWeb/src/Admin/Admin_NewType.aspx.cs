@@ -141,9 +141,8 @@ namespace SollaNor.Web.Admin
                 // The argument holds the row's NewTypeID and its SortID as "id|sortid"; int.Parse
                 // throws if either part is missing or not a number.
                 string[] args = e.CommandArgument.ToString().Split('|');
-                int curID = int.Parse(args[0].ToString()), otherID = int.Parse(args[1].ToString());
+                int curID = int.Parse(args[0]), sortID = int.Parse(args[1]);
                 bool isUp = true;
-                isUp = true;
                 switch (e.CommandName.ToLower())
                 {
                     case "up":
@@ -152,7 +151,7 @@ namespace SollaNor.Web.Admin
                         isUp = false;
                         break;
                 }
-                BusinessFacadeFrameWork.ChangeSort(curID, otherID, isUp, "WeldeNex_NewType", "NewTypeID", "SortID");
+                BusinessFacadeFrameWork.ChangeSort(curID, sortID, isUp, "WeldeNex_NewType", "NewTypeID", "SortID");
                 gv.EditIndex = -1;
                 Bind();
             }
@@ -189,7 +188,7 @@ namespace SollaNor.Web.Admin
             WeldeNex_NewTypeEntity ent = new WeldeNex_NewTypeEntity();
             ent.T_Title = qsRequest.GetString(tbxName.UniqueID);
             ent.SortID = SortID;
-            ent.IsShow = rbtnIsShow.SelectedValue == "1" ? true : false;
+            ent.IsShow = rbtnIsShow.SelectedValue == "1";
             // 0 means no pattern.
             ent.PatternID = qsRequest.GetInt(ddlColl.UniqueID);
             ent.DataTable_Action_ = "Insert";

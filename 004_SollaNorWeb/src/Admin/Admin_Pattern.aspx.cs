@@ -36,7 +36,7 @@ namespace SollaNor.Web.Admin
         {
             QueryParam qp = new QueryParam();
             qp.PageIndex = Pager.CurrentPageIndex;
-            qp.PageSize = 10;
+            qp.PageSize = Pager.PageSize;
             int outCount = 0;
             gv.DataSource =BusinessFacadeFrameWork.WeldeNex_PatternList(qp, out outCount);
             gv.DataKeyNames = new string[] { "patternID" };

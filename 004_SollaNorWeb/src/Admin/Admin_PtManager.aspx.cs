@@ -111,7 +111,7 @@ namespace SollaNor.Web.Admin
             model.P_Titlept = qsRequest.GetString(this.tbxNewTitle.UniqueID);
             model.P_Contentpt=qsRequest.GetString(this.tbxNewContent.UniqueID);
             model.P_DateFormat = qsRequest.GetString(this.tbxdateFormat.UniqueID);
-            model.P_IsDelLink =qsRequest.GetString(this.ddlIsDel.UniqueID) == "1"?true:false;
+            model.P_IsDelLink =qsRequest.GetString(this.ddlIsDel.UniqueID) == "1";
             switch (cmd)
             {
                 case "add":

@@ -42,16 +42,16 @@ namespace SollaNor.Web.Admin
         #region ui
         protected void Bind()
         {
-            int totle;
+            int total;
             QueryParam qp = new QueryParam();
             qp.PageIndex = Pager.CurrentPageIndex;
             qp.PageSize = Pager.PageSize;
             qp.Orderfld = "TempletsID";
             qp.OrderType = 0;
-            gv.DataSource = BusinessFacadeFrameWork.WeldeNex_TempletsList(qp, out totle);
+            gv.DataSource = BusinessFacadeFrameWork.WeldeNex_TempletsList(qp, out total);
             gv.DataKeyNames = new string[] { "TempletsID" };
             gv.DataBind();
-            this.Pager.RecordCount = totle;
+            this.Pager.RecordCount = total;
             BindlistFromDir();
         }
         protected void gv_RowDeleting(object sender, GridViewDeleteEventArgs e)
@@ -130,7 +130,7 @@ namespace SollaNor.Web.Admin
             WeldeNex_TempletsEntity model = new WeldeNex_TempletsEntity();
             model.T_Name = qsRequest.GetString(tbxName.UniqueID);
             model.T_Path = qsRequest.GetString(ddlTemplist.UniqueID);
-            model.T_IsOpen = qsRequest.GetString(rbtnlist.UniqueID) == "1" ? true : false;
+            model.T_IsOpen = qsRequest.GetString(rbtnlist.UniqueID) == "1";
             model.DataTable_Action_ = "Insert";
             if (model.T_IsOpen)
             {
@@ -144,8 +144,8 @@ namespace SollaNor.Web.Admin
         {
             string[] dirs = Directory.GetDirectories(Server.MapPath("/templets/"));
             ddlTemplist.Items.Clear();
-            int totle;
-            List<WeldeNex_TempletsEntity> list =  BusinessFacadeFrameWork.WeldeNex_TempletsList(new QueryParam(), out totle);
+            int total;
+            List<WeldeNex_TempletsEntity> list =  BusinessFacadeFrameWork.WeldeNex_TempletsList(new QueryParam(), out total);
             foreach (WeldeNex_TempletsEntity row in list)
             {
                 if (Directory.Exists(Server.MapPath("/templets/" + row.T_Path)))
@@ -153,11 +153,11 @@ namespace SollaNor.Web.Admin
             }
             foreach (string item in dirs)
             {
-                string mulu = item.Substring(item.LastIndexOf(Path.DirectorySeparatorChar) + 1).ToLower();
-                ListItem listItem = new ListItem(mulu, mulu);
+                string dirName = item.Substring(item.LastIndexOf(Path.DirectorySeparatorChar) + 1).ToLower();
+                ListItem listItem = new ListItem(dirName, dirName);
                 if (!ddlTemplist.Items.Contains(listItem))
                 {
-                    ddlTemplist.Items.Add(new ListItem(mulu, mulu));
+                    ddlTemplist.Items.Add(listItem);
                 }
                 else 
                 {

@@ -34,11 +34,11 @@ namespace SollaNor.Web.Admin
              qp.PageSize =Pager.PageSize;
              qp.Orderfld = "WeldeNex_User.UserID";
              qp.OrderType = 1;
-             int totle;
-            gv.DataSource=BusinessFacadeFrameWork.GetViewList(qp,out totle);
+             int total;
+            gv.DataSource=BusinessFacadeFrameWork.GetViewList(qp,out total);
             gv.DataKeyNames = new string[] { "UserID" };
             gv.DataBind();
-            this.Pager.RecordCount = totle;
+            this.Pager.RecordCount = total;
         }
         #region ui
         protected void gv_RowDeleting(object sender, GridViewDeleteEventArgs e)

@@ -144,9 +144,9 @@ namespace SollaNor.Web.Admin
         }
         void BindUserType()
         {
-            int totle;
+            int total;
             QueryParam qp = new QueryParam();
-            ddlType.DataSource=BusinessFacadeFrameWork.WeldeNex_UserTypeList(qp,out totle);
+            ddlType.DataSource=BusinessFacadeFrameWork.WeldeNex_UserTypeList(qp,out total);
             ddlType.DataTextField = "U_TypeName";
             ddlType.DataValueField = "UserTypeID";
             ddlType.DataBind();

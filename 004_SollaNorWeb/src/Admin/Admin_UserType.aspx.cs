@@ -84,7 +84,7 @@ namespace SollaNor.Web.Admin
         }
         protected void gv_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
-            int uid = int.Parse(gv.DataKeys[e.RowIndex].Value.ToString());
+            int userTypeID = int.Parse(gv.DataKeys[e.RowIndex].Value.ToString());
             string tname=((TextBox)gv.Rows[e.RowIndex].FindControl("tbxName")).Text;
             string gpcount=((TextBox)gv.Rows[e.RowIndex].FindControl("tbxGpCount")).Text;
             string gpprofit=((TextBox)gv.Rows[e.RowIndex].FindControl("tbxProfit")).Text;
@@ -94,8 +94,8 @@ namespace SollaNor.Web.Admin
                 OperaTips.ShowTips("抱歉，您的填写不完整！", qsRequest.GetRawUrl(), false, true, false);
                 return;
             }
-            WeldeNex_UserTypeEntity ent = BusinessFacadeFrameWork.WeldeNex_UserTypeDisp(uid);
-            ent.UserTypeID = uid;
+            WeldeNex_UserTypeEntity ent = BusinessFacadeFrameWork.WeldeNex_UserTypeDisp(userTypeID);
+            ent.UserTypeID = userTypeID;
             ent.U_TypeName = tname;
             ent.U_GpCount = int.Parse(gpcount);
             ent.U_Profit = gpprofit;
@@ -115,22 +115,21 @@ namespace SollaNor.Web.Admin
         {
             if(e.CommandName.ToLower()=="up" || e.CommandName.ToLower()=="down")
             {
-                string cmdargu = e.CommandArgument.ToString();
-                string[] args = cmdargu.Split('|');
-                int pkid1 = int.Parse(args[0]);
-                int pkid2 = int.Parse(args[1]);
-                bool index = true;
+                string[] args = e.CommandArgument.ToString().Split('|');
+                int userTypeID = int.Parse(args[0]);
+                int level = int.Parse(args[1]);
+                bool isUp = true;
                 switch (e.CommandName.ToLower())
                 {
                     case "up":
                         break;
                     case "down":
-                        index = false;
+                        isUp = false;
                         break;
                 }
 
                 // 调整顺序
-                BusinessFacadeFrameWork.ChangeSort(pkid1, pkid2, index, "WeldeNex_UserType", "UserTypeID", "U_Level");
+                BusinessFacadeFrameWork.ChangeSort(userTypeID, level, isUp, "WeldeNex_UserType", "UserTypeID", "U_Level");
 
                 gv.EditIndex = -1;
                 Bind();

@@ -146,8 +146,8 @@ namespace SollaNor.Web.Admin
                     // Gain is (sell - buy) / buy as a percentage: buy 10 and sell 12 give (12 -
                     // 10) / 10 = 0.2, stored as "20.00" with no percent sign. The divisor falls
                     // back to 1 rather than 0.
-                    var sell = (Input.IsFloat(entity.V_SellMoney, 0f) - Input.IsFloat(entity.V_BuyMoney, 0f)) / Input.IsFloat(entity.V_BuyMoney, 1f);
-                    entity.V_GetUp = (sell * 100f).ToString("N2");
+                    var gain = (Input.IsFloat(entity.V_SellMoney, 0f) - Input.IsFloat(entity.V_BuyMoney, 0f)) / Input.IsFloat(entity.V_BuyMoney, 1f);
+                    entity.V_GetUp = (gain * 100f).ToString("N2");
                 }
                 catch
                 {
