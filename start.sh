@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
 # Starts the site: nginx on 127.0.0.1:PORT in front of fastcgi-mono-server4 on 127.0.0.1:FCGI_PORT.
-#   bash start.sh [--port 8080] [--fcgi-port PORT+1] [--site 004_SollaNorWeb/src]
+#   bash start.sh [--port 8080] [--fcgi-port PORT+1] [--site SollaNor.Web/src]
 # Builds when the site has no bin/, makes the data file from App_Data/schema.sql when it is
 # missing, and writes the servers' pids to <site>/../run-PORT/pids (stop: kill $(cat that file)).
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
-port=8080; fport=""; site="$root/004_SollaNorWeb/src"
+port=8080; fport=""; site="$root/SollaNor.Web/src"
 while [ $# -gt 0 ]; do
   case "$1" in
     --port) port=$2; shift 2 ;;

@@ -27,7 +27,7 @@ namespace SollaNor.Tests
             while (!File.Exists(Path.Combine(Root, "SollaNor.sln"))) Root = Path.GetDirectoryName(Root);
             _work = Path.Combine(Path.GetTempPath(), "sollanor-" + Guid.NewGuid().ToString("N"));
             SiteDir = Path.Combine(_work, "site");
-            Copy(Path.Combine(Root, "004_SollaNorWeb", "src"), SiteDir);
+            Copy(Path.Combine(Root, "SollaNor.Web", "src"), SiteDir);
             int port = FreePort(), fport = FreePort();
             Run("bash", string.Format("\"{0}\" --port {1} --fcgi-port {2} --site \"{3}\"", Path.Combine(Root, "start.sh"), port, fport, SiteDir));
             _pids = File.ReadAllText(Path.Combine(_work, "run-" + port, "pids")).Split(' ').Select(int.Parse).ToArray();
