@@ -287,7 +287,7 @@ public class BusinessFacadeFrameWork
             return disp;
         }
 
-        public static WeldeNex_CommendGpEntity WeldeNex_CommendGpListByDate(string date)
+        public static WeldeNex_CommendGpEntity WeldeNex_CommendGpDispByDate(string date)
         {
             WeldeNex_CommendGpEntity disp =null;
             QueryParam qp = new QueryParam();

@@ -114,7 +114,7 @@ namespace SollaNor.Web.Admin
             switch (cmd.ToLower())
             {
                 case "add":
-                    if (BusinessFacadeFrameWork.WeldeNex_CommendGpListByDate(model.C_Time)!=null)
+                    if (BusinessFacadeFrameWork.WeldeNex_CommendGpDispByDate(model.C_Time)!=null)
                     {
                         OperaTips.ShowTips("已经存在此日期的推荐股票，每天都只能推荐一次！", "Admin_CommGp.Aspx", false, true, false);
                         return;
