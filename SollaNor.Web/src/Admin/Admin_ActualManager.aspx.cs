@@ -45,20 +45,20 @@ namespace SollaNor.Web.Admin
             {
                 case "edit":
                     {
-                        HiddTisp();
+                        HideLabels();
                         BindData();
                         break;
                     }
                 case "look":
                     {
-                        HiddInput();
+                        HideInputs();
                         BindData();
                         break;
                     }
                 case "add":
                     {
                         idTr.Visible = false;
-                        HiddTisp();
+                        HideLabels();
                         break;
                     }
             }
@@ -79,7 +79,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏输入框;
         /// </summary>
-        private void HiddInput()
+        private void HideInputs()
         {
             this.tbxBuyTime.Visible = this.tbxName.Visible = this.tbxCount.Visible = this.tbxCode.Visible= this.tbxProfit.Visible = false;
             this.btnOk.Enabled = false;
@@ -87,7 +87,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// /// 隐藏输Label;
         /// </summary>
-        private void HiddTisp()
+        private void HideLabels()
         {
             lblBuyTime.Visible =lblName.Visible = lblCode.Visible = lblCount.Visible = lblProfit.Visible = false;
         }

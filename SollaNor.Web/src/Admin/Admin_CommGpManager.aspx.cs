@@ -53,17 +53,17 @@ namespace SollaNor.Web.Admin
             switch (cmd.ToLower())
             {
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     BindData();
                     break;
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     BindData();
                     break;
                 case "add":
                     idTr.Visible = false;
                     tbxTime.Text = System.DateTime.Now.ToShortDateString();
-                    HiddTisp();
+                    HideLabels();
                     break;
             }
         }
@@ -80,13 +80,13 @@ namespace SollaNor.Web.Admin
             lblTypeS.Text = ddlTypeS.SelectedValue = model.C_TypeS;
             lblTypeT.Text = ddlTypeT.SelectedValue = model.C_TypeT;
         }
-        void HiddInput()
+        void HideInputs()
         {
             tbxTime.Visible = tbxCommO.Visible = tbxCommT.Visible = tbxCommS.Visible
                 = tbxCount.Visible = ddlTypeO.Visible = ddlTypeS.Visible = ddlTypeT.Visible = false;
             btnOk.Enabled = false;
         }
-        void HiddTisp()
+        void HideLabels()
         {
             lblTime.Visible = lblCommO.Visible = lblCommT.Visible = lblCommS.Visible
                 = lblCount.Visible =lblTypeO.Visible = lblTypeS.Visible = lblTypeT.Visible = false;

@@ -43,16 +43,16 @@ namespace SollaNor.Web.Admin
             switch (cmd.ToLower())
             {
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     lookTr.Visible = false;
                     break;
                 case "look":
                     editTr.Visible = false;
-                    HiddInput();
+                    HideInputs();
                     break;
                 default:
                     editTr.Visible = false;
-                    HiddInput();
+                    HideInputs();
                     break;
             }
 
@@ -91,7 +91,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏输入框
         /// </summary>
-        private void HiddInput()
+        private void HideInputs()
         {
             tbxName.Visible = tbxUrl.Visible = tbxComponName.Visible = tbxKeyWord.Visible =
                 tbxDesc.Visible = tbxInfo.Visible = tbxNotice.Visible = ddlTemp.Visible = fckxy.Visible = tbxUserMsg.Visible = tbxPackName.Visible = false;
@@ -100,7 +100,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏显示栏
         /// </summary>
-        private void HiddTisp()
+        private void HideLabels()
         {
             lblXy.Visible = lblName.Visible = lblUrl.Visible = lblComponName.Visible = lblKeyWord.Visible
                 = lblDesc.Visible = lblRegInfo.Visible = lblNotice.Visible = lblTemp.Visible = lblUserMsg.Visible = lblPackName.Visible = false;

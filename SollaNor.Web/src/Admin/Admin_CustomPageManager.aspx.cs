@@ -85,14 +85,14 @@ namespace SollaNor.Web.Admin
             {
                 case "add":
                     idTr.Visible = false;
-                    HiddTisp();
+                    HideLabels();
                     break;
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     BindData();
                     break;
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     BindData();
                     break;
             }
@@ -117,7 +117,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏输入框
         /// </summary>
-        private void HiddInput()
+        private void HideInputs()
         {
             tbxTitle.Visible = false;
             btnOk.Enabled = false;
@@ -126,7 +126,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏数据
         /// </summary>
-        private void HiddTisp()
+        private void HideLabels()
         {
         }
 

@@ -39,14 +39,14 @@ namespace SollaNor.Web.Admin
             {
                 case "add":
                     idTr.Visible = false;
-                    HiddTisp();
+                    HideLabels();
                     break;
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     BindData();
                     break;
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     BindData();
                     break;
             }
@@ -74,7 +74,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏输入框
         /// </summary>
-        private void HiddInput()
+        private void HideInputs()
         {
             tbxBuyTime.Visible = tbxName.Visible = ddlType.Visible = tbxCode.Visible = tbxProfit.Visible = false;
             btnOk.Enabled = false;
@@ -83,7 +83,7 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏数据
         /// </summary>
-        private void HiddTisp()
+        private void HideLabels()
         {
             lblBuyTime.Visible = lblName.Visible = lblCode.Visible = lblType.Visible = lblProfit.Visible = false;
         }

@@ -40,14 +40,14 @@ namespace SollaNor.Web.Admin
             {
                 case "add":
                     idTr.Visible = false;
-                    HiddTisp();
+                    HideLabels();
                     break;
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     BindData();
                     break;
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     BindData();
                     break;
                 default:
@@ -60,12 +60,12 @@ namespace SollaNor.Web.Admin
             lblName.Text=tbxName.Text = Entity.M_Name.ToString();
             FckHtml.Value = Entity.M_Html;
         }
-        private void HiddInput()
+        private void HideInputs()
         {
             tbxName.Visible = false;
             btnOk.Enabled = false;
         }
-        private void HiddTisp()
+        private void HideLabels()
         {
             lblName.Visible = false;
         }

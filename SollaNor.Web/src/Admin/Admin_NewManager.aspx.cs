@@ -43,14 +43,14 @@ namespace SollaNor.Web.Admin
                     idTr.Visible = false;
                     lblTime.Text = DateTime.Now.ToShortDateString();
                     tbxSource.Text = WebConfig.SiteName;
-                    HiddTisp();
+                    HideLabels();
                     break;
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     BindData();
                     break;
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     BindData();
                     break;
                 default:
@@ -68,12 +68,12 @@ namespace SollaNor.Web.Admin
             ddlType.SelectedValue=Entity.N_NewTypeID.ToString();
             lblType.Text=ddlType.SelectedItem.Text;
         }
-        private void HiddInput()
+        private void HideInputs()
         {
             tbxTitle.Visible = tbxSource.Visible = tbxHits.Visible=ddlType.Visible=false;
             btnOk.Enabled = false;
         }
-        private void HiddTisp()
+        private void HideLabels()
         {
             lblTitle.Visible = lblSource.Visible = lblHits.Visible=lblType.Visible=false;
         }

@@ -45,20 +45,20 @@ namespace SollaNor.Web.Admin
             {
                 case "edit":
                     {
-                        HiddTisp();
+                        HideLabels();
                         BindData();
                         break;
                     }
                 case "look":
                     {
-                        HiddInput();
+                        HideInputs();
                         BindData();
                         break;
                     }
                 case "add":
                     {
                         idTr.Visible = false;
-                        HiddTisp();
+                        HideLabels();
                         break;
                     }
             }
@@ -85,14 +85,14 @@ namespace SollaNor.Web.Admin
         /// <summary>
         /// 隐藏输入框;
         /// </summary>
-        private void HiddInput()
+        private void HideInputs()
         {
             this.tbxName.Visible = this.tbxUrl.Visible = this.tbxCount.Visible = this.tbxCode.Visible = this.ddlType.Visible = this.tbxNewContent.Visible = this.tbxNewLink.Visible = this.tbxNewTitle.Visible = this.tbxdateFormat.Visible = this.btnOk.Enabled =this.ddlIsDel.Visible= false;
         }
         /// <summary>
         /// /// 隐藏输Label;
         /// </summary>
-        private void HiddTisp()
+        private void HideLabels()
         {
             lblName.Visible = lblUrl.Visible = lblCode.Visible = lblCount.Visible = lblType.Visible = lblNewContent.Visible = lblNewLink.Visible = lblNewTitle.Visible = lbldateFormat.Visible =lblIsDel.Visible= false;
         }

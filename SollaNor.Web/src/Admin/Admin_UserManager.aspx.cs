@@ -86,19 +86,19 @@ namespace SollaNor.Web.Admin
             switch (cmd.ToLower())
             {
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     tbxName.Attributes["readonly"] = "true";
                     ltTips.Visible = true;
                     BindData();
                     break;
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     ltTips.Visible = false;
                     BindData();
                     break;
                 case "add":
                     idTr.Visible = timeTr.Visible = ipTr.Visible = regtimeTr.Visible  = false;
-                    HiddTisp();
+                    HideLabels();
                     break;
             }
             tbxDueTime.Attributes["readonly"] = "true";
@@ -133,12 +133,12 @@ namespace SollaNor.Web.Admin
             lblCount.Text =tbxCount.Text= model.U_LoginCount.ToString();  
             lblMessage.Text = tbxMessage.Text = model.U_Remart;
         }
-        void HiddInput()
+        void HideInputs()
         {
             tbxName.Visible = tbxPwd.Visible=ddlType.Visible = tbxMoney.Visible = tbxDueTime.Visible = tbxTrueName.Visible = tbxTel.Visible = ddlSex.Visible = tbxEmail.Visible = tbxQQ.Visible = tbxAddr.Visible = tbxZipCode.Visible = tbxQues.Visible = tbxAnswer.Visible = tbxBankNo.Visible = tbxIDCard.Visible = tbxbank.Visible = ddlstate.Visible = tbxCount.Visible = tbxMessage.Visible = false;
             btnOk.Enabled = false;
         }
-        void HiddTisp()
+        void HideLabels()
         {
             lblName.Visible=lblPwd.Visible=lblType.Visible = lblMoney.Visible = lblDueTime.Visible = lblTrueName.Visible = lblTel.Visible = lblSex.Visible = lblEmail.Visible = lblQQ.Visible = lblAddr.Visible = lblZipCode.Visible = lblQues.Visible = lblAnswer.Visible = lblBankNo.Visible = lblIDcard.Visible = lblbank.Visible = lblstate.Visible = ltTips.Visible = lblCount.Visible = lblMessage.Visible= false;
         }

@@ -65,15 +65,15 @@ namespace SollaNor.Web.Admin
             {
                 case "add":
                     idTr.Visible = false;
-                    HiddTisp();
+                    HideLabels();
                     break;
                 case "edit":
-                    HiddTisp();
+                    HideLabels();
                     BindData();
                     break;
                 // Read-only view: the labels are shown, the inputs are hidden and OK is disabled.
                 case "look":
-                    HiddInput();
+                    HideInputs();
                     BindData();
                     break;
                 default:
@@ -98,7 +98,7 @@ namespace SollaNor.Web.Admin
             lblTitle.Text = BusinessFacadeFrameWork.get_table_fileds("WeldeNex_Title", "T_Content", "TitleID", entity.V_TitleID.ToString());
             lblGetUp.Text =tbxGetUp .Text = entity.V_GetUp;
         }
-        void HiddInput()
+        void HideInputs()
         {
             tbxBuyTime.Visible =
            tbxBuyMoney.Visible =
@@ -110,7 +110,7 @@ namespace SollaNor.Web.Admin
             btnOk.Enabled =  ddlTitle.Visible =
             tbxGetUp.Visible=false;
         }
-        void HiddTisp()
+        void HideLabels()
         {
             lblBuyMoney.Visible =
           lblBuyTime.Visible =
